@@ -1,0 +1,9 @@
+namespace RobotBehaviourEditor.Model
+{
+    /// <summary>
+    /// Item of a robot's motion
+    /// </summary>
+    public interface IMotionItem
+    {
+    }
+}
