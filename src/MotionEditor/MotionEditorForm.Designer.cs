@@ -46,10 +46,17 @@ namespace RobotBehaviourEditor.MotionEditor
             this.durationUpDown = new System.Windows.Forms.NumericUpDown();
             this.addButton = new System.Windows.Forms.Button();
             this.saveButton = new System.Windows.Forms.Button();
+            this.runButton = new System.Windows.Forms.Button();
+            this.speedLabel = new System.Windows.Forms.Label();
+            this.speedUpDown = new System.Windows.Forms.NumericUpDown();
+            this.stateDelayLabel = new System.Windows.Forms.Label();
+            this.stateDelayUpDown = new System.Windows.Forms.NumericUpDown();
             ((System.ComponentModel.ISupportInitialize)(this.startPositionUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.endPositionUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.durationUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.speedUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stateDelayUpDown)).BeginInit();
             this.SuspendLayout();
             // 
             // nameLabel
@@ -196,6 +203,49 @@ namespace RobotBehaviourEditor.MotionEditor
             this.saveButton.Text = "Uložiť";
             this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
+            // runButton
+            // 
+            this.runButton.Location = new System.Drawing.Point(12, 385);
+            this.runButton.Name = "runButton";
+            this.runButton.Size = new System.Drawing.Size(100, 23);
+            this.runButton.TabIndex = 11;
+            this.runButton.Text = "Spustiť";
+            this.runButton.Click += new System.EventHandler(this.runButton_Click);
+            // 
+            // speedLabel
+            // 
+            this.speedLabel.AutoSize = true;
+            this.speedLabel.Location = new System.Drawing.Point(120, 390);
+            this.speedLabel.Name = "speedLabel";
+            this.speedLabel.Text = "Rýchlosť:";
+            // 
+            // speedUpDown
+            // 
+            this.speedUpDown.DecimalPlaces = 1;
+            this.speedUpDown.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.speedUpDown.Location = new System.Drawing.Point(180, 386);
+            this.speedUpDown.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+            this.speedUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.speedUpDown.Name = "speedUpDown";
+            this.speedUpDown.Size = new System.Drawing.Size(60, 20);
+            this.speedUpDown.TabIndex = 12;
+            this.speedUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // stateDelayLabel
+            // 
+            this.stateDelayLabel.AutoSize = true;
+            this.stateDelayLabel.Location = new System.Drawing.Point(250, 390);
+            this.stateDelayLabel.Name = "stateDelayLabel";
+            this.stateDelayLabel.Text = "Oneskorenie stavu (ms):";
+            // 
+            // stateDelayUpDown
+            // 
+            this.stateDelayUpDown.Location = new System.Drawing.Point(390, 386);
+            this.stateDelayUpDown.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
+            this.stateDelayUpDown.Name = "stateDelayUpDown";
+            this.stateDelayUpDown.Size = new System.Drawing.Size(80, 20);
+            this.stateDelayUpDown.TabIndex = 13;
+            // 
             // MotionEditorForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -219,6 +269,11 @@ namespace RobotBehaviourEditor.MotionEditor
             this.Controls.Add(this.durationUpDown);
             this.Controls.Add(this.addButton);
             this.Controls.Add(this.saveButton);
+            this.Controls.Add(this.runButton);
+            this.Controls.Add(this.speedLabel);
+            this.Controls.Add(this.speedUpDown);
+            this.Controls.Add(this.stateDelayLabel);
+            this.Controls.Add(this.stateDelayUpDown);
             this.Name = "MotionEditorForm";
             this.ShowIcon = false;
             this.Text = "Editor pohybu";
@@ -226,6 +281,8 @@ namespace RobotBehaviourEditor.MotionEditor
             ((System.ComponentModel.ISupportInitialize)(this.endPositionUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.startTimeUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.durationUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.speedUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stateDelayUpDown)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -251,5 +308,10 @@ namespace RobotBehaviourEditor.MotionEditor
         private System.Windows.Forms.NumericUpDown durationUpDown;
         private System.Windows.Forms.Button addButton;
         private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button runButton;
+        private System.Windows.Forms.Label speedLabel;
+        private System.Windows.Forms.NumericUpDown speedUpDown;
+        private System.Windows.Forms.Label stateDelayLabel;
+        private System.Windows.Forms.NumericUpDown stateDelayUpDown;
     }
 }

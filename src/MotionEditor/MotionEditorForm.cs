@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RobotBehaviourEditor.Model;
+using RobotBehaviourEditor.MotionEditor.Visualisation;
 
 namespace RobotBehaviourEditor.MotionEditor
 {
@@ -15,6 +16,10 @@ namespace RobotBehaviourEditor.MotionEditor
         /// File of the motion; null for a new motion until it is saved.
         /// </summary>
         private string motionPath;
+        /// <summary>
+        /// 3D window that "Spustiť" opened.
+        /// </summary>
+        private VisualisationForm visualisationForm;
 
         public MotionEditorForm(RobotMotion motion, string motionPath)
         {
@@ -45,6 +50,17 @@ namespace RobotBehaviourEditor.MotionEditor
                 return;
             motion.JointMotions.RemoveAt(index);
             jointMotionsListBox.Items.RemoveAt(index);
+        }
+
+        private void runButton_Click(object sender, EventArgs e)
+        {
+            // Only this handler touches the WPF window, so the editor opens where WPF does not run.
+            if (visualisationForm == null || visualisationForm.IsDisposed)
+            {
+                visualisationForm = new VisualisationForm() { MdiParent = MdiParent };
+                visualisationForm.Show();
+            }
+            visualisationForm.PlayMotion(motion, new RunSettings((double)speedUpDown.Value, (int)stateDelayUpDown.Value));
         }
 
         private void saveButton_Click(object sender, EventArgs e)

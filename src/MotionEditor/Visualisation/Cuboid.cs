@@ -7,8 +7,9 @@ using System.Windows;
 namespace RobotBehaviourEditor.MotionEditor.Visualisation
 {
     /// <summary>
-    /// Box model built once from rect3D at construction. Later position changes through Rect3D only
-    /// translate it; the mesh itself is never rebuilt.
+    /// Box model built once from rect3D at construction (a cuboid read by XmlSerializer: when it is
+    /// inserted into a viewport). Later position changes through Rect3D only translate it; the mesh
+    /// itself is never rebuilt.
     /// </summary>
     public class Cuboid
     {
@@ -56,13 +57,13 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
                 // In the constructor Children is still empty, so the first assignment records
                 // originalRect3D. Later assignments only set Transform, so a new size does not
                 // change the drawn box. Example: original X=0 and new X=2 give an X translation of
-                // 0-2 = -2.
+                // 2-0 = 2.
                 if (model3D.Children.Count > 0)
                 {
                     Model3D.Transform = new TranslateTransform3D(
-                        originalRect3D.Value.X - rect3D.X,
-                        originalRect3D.Value.Y - rect3D.Y,
-                        originalRect3D.Value.Z - rect3D.Z);
+                        rect3D.X - originalRect3D.Value.X,
+                        rect3D.Y - originalRect3D.Value.Y,
+                        rect3D.Z - originalRect3D.Value.Z);
                 }
                 else
                     originalRect3D = rect3D;
@@ -126,12 +127,12 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
         #region Constructors
 
         /// <summary>
-        /// XmlSerializer needs this parameterless constructor. It builds a zero-size mesh before
-        /// any attributes are read, so every normal is a zero vector.
+        /// XmlSerializer needs this parameterless constructor. It builds no mesh, since the
+        /// attributes are read after it: InsertToViewport builds the mesh from the read box.
         /// </summary>
         public Cuboid()
-            : this(new Rect3D(0,0,0,0,0,0), new SolidColorBrush(Colors.DodgerBlue))
         {
+            MaterialBrush = new SolidColorBrush(Colors.DodgerBlue);
         }
 
         public Cuboid(Rect3D rect3D)
@@ -191,6 +192,12 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
         /// <param name="viewport">The target viewport to insert.</param>
         public void InsertToViewport(Viewport3D viewport, string name, int id)
         {
+            // Only a cuboid read by XmlSerializer has no mesh yet.
+            if (model3D.Children.Count == 0)
+            {
+                originalRect3D = rect3D;
+                Initialize();
+            }
             NamedModel3D model = new NamedModel3D();
             model.OriginalMaterial = new DiffuseMaterial(MaterialBrush);
             model.Content = model3D;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 using System.Collections.Generic;
@@ -45,6 +46,11 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
 
         #endregion Part fields
 
+        /// <summary>
+        /// Time between two shown states of a played motion, in ms
+        /// </summary>
+        private const int FrameTime = 40;
+
         #region XMLSerializedFields
 
         /// <summary>
@@ -61,11 +67,11 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
         /// </summary>
         [XmlArray("Parts")]
         [XmlArrayItem("Part", typeof(Robot3DPart))]
-        public List<Robot3DPart> Parts
+        public Robot3DPart[] Parts
         {
-            // Builds a new list on every read. Adding to or removing from the returned list does
-            // not change the robot; use AddPart instead.
-            get { return parts.Select(x => x.Value).ToList(); }
+            // Builds a new array on every read. Changing the returned array does not change the
+            // robot; use AddPart instead. XmlSerializer sets an array through this setter.
+            get { return parts.Select(x => x.Value).ToArray(); }
             set
             {
                 // Assigning replaces every part. A null value throws during the loop, after the
@@ -955,7 +961,7 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
                 // type. No part is linked in that case.
                 var robot = (Robot3D)serializer.Deserialize(reader);
                 // Each pass through robot.Parts, including the calls inside GetPartByCode, builds
-                // a fresh list. Resolving the links therefore costs roughly parts × links lookups.
+                // a fresh array. Resolving the links therefore costs roughly parts × links lookups.
                 foreach (var part in robot.Parts)
                 {
                     part.Robot = robot;
@@ -1064,6 +1070,34 @@ namespace RobotBehaviourEditor.MotionEditor.Visualisation
                 part.UpdateTransform();
             }
         }
+        /// <summary>
+        /// Plays the motion on a worker thread: after StartDelay it shows the motion's states from
+        /// time 0 to the end of its last joint motion (the last state exactly at that end). Each
+        /// state moves the motion time on by FrameTime × Speed ms and waits FrameTime + StateDelay
+        /// ms.
+        /// </summary>
+        /// <param name="motion">motion; a copy of its joint motions is played</param>
+        /// <param name="settings">speed and delays</param>
+        /// <param name="control">control whose dispatcher sets the states</param>
+        public void PlayMotion(RobotMotion motion, RunSettings settings, Robot3DControl control)
+        {
+            RobotMotion played = new RobotMotion() { JointMotions = motion.JointMotions.Select(m => new JointMotion(m)).ToList() };
+            int endTime = played.JointMotions.Count > 0 ? played.JointMotions.Max(m => m.EndTime) : 0;
+            Thread thread = new Thread(() =>
+            {
+                Thread.Sleep(settings.StartDelay);
+                for (double time = 0; ; time += FrameTime * settings.Speed)
+                {
+                    SetRobotState(new Robot3DState(played, Math.Min(time, endTime)), control);
+                    if (time >= endTime)
+                        break;
+                    Thread.Sleep(FrameTime + settings.StateDelay);
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
         /// <summary>
         /// Parts of robot does not freeze, this method sets state of robot body in thread with control Dispatcher
         /// </summary>
