@@ -13,6 +13,7 @@ namespace RobotBehaviourEditor.Library {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing) Library.LibraryChanged -= new Library.LibraryChangedHandler(Library_LibraryChanged);
 			base.Dispose(disposing);
 		}
 

@@ -18,8 +18,7 @@ namespace RobotBehaviourEditor.Library {
 		}
 
 		void BindContent() {
-			// Stops a rebuild once the tree has been disposed, in case a library change still
-			// reaches this handler after the form is closed.
+			// Stops a rebuild once the tree has been disposed.
 			if (libraryTree.IsDisposed) return;
 			// The whole tree is rebuilt on every change, so expanded nodes collapse.
 			libraryTree.Nodes.Clear();
